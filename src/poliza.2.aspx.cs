@@ -1,12 +1,7 @@
-using GeneXus.Controls.Web;
 using GeneXus.Http;
-using GeneXus.Http.Client;
-using GeneXus.Procedure;
 using GeneXus.Encryption;
-using GeneXus.Services;
 using GeneXus.Utils;
 using GeneXus.WebControls;
-using GeneXus.WebControls.Web;
 using System;
 using System.Diagnostics;
 using System.Web;

@@ -3,20 +3,12 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using GeneXus.Utils;
-using GeneXus.Resources;
 using GeneXus.Application;
 using GeneXus.Metadata;
-using GeneXus.Cryptography;
 using GeneXus.Encryption;
 using GeneXus.Data.NTier;
-using GeneXus.Http.Server;
-using GeneXus.Http.Client;
-using GeneXus.Procedure;
 using GeneXus.Http;
-using GeneXus.Data;
 using GeneXus.Data.NTier.ADO;
-using GeneXus.Reorg;
-using GeneXus.Search;
 namespace GeneXus.Programs
 {
    public partial class poliza : GXDataArea , System.Web.SessionState.IRequiresSessionState

@@ -1,5 +1,3 @@
-using GeneXus.Configuration;
-using GeneXus.Data;
 using GeneXus.Utils;
 using System;
 using GeneXus.Data.NTier;

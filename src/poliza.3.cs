@@ -1,14 +1,10 @@
 using System;
-using GeneXus.Mime;
-using System.Drawing.Printing;
 using System.Web;
 using System.Web.SessionState;
 using System.Security;
 using GeneXus.Application;
 using GeneXus.Metadata;
-using GeneXus.Db;
 using GeneXus.Http;
-using GeneXus.Procedure;
 using GeneXus.Utils;
 namespace GeneXus.Programs
 {

@@ -2,7 +2,6 @@ using System;
 using GeneXus.Application;
 using GeneXus.Http;
 using GeneXus.Utils;
-using GeneXus.Encrypt64;
 using GeneXus.WebControls;
 using System.Web;
 using System.Web.UI;

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing.Printing;
 using System.Xml.Serialization;
 using System.Web;
 using System.Web.UI;
@@ -7,10 +6,8 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Web.SessionState;
 using GeneXus.Application;
-using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Http;
-using GeneXus.Procedure;
 using GeneXus.Utils;
 namespace GeneXus.Programs {
    public partial class poliza : GXDataArea , System.Web.SessionState.IRequiresSessionState

@@ -1,7 +1,5 @@
 using GeneXus.Application;
-using GeneXus.Databases;
 using GeneXus.Http;
-using GeneXus.Procedure;
 using GeneXus.Utils;
 using System.Web.UI;
 

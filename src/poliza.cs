@@ -1,14 +1,11 @@
 using GeneXus.Application;
 using GeneXus.Data.NTier;
-using GeneXus.Procedure;
 using GeneXus.Utils;
 using GeneXus.Metadata;
-using GeneXus.Data;
 using GeneXus.Encryption;
 using GeneXus.WebControls;
 using System;
 using GeneXus.Http;
-using GeneXus.Http.Client;
 using System.Xml.Serialization;
 using System.Web.UI;
 using System.Web;
