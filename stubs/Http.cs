@@ -75,8 +75,10 @@ namespace GeneXus.Http
       public abstract void InitializeDynEvents( );
       public abstract void cleanup( );
 
+      /// <summary>Kept for the ajax answer; a later value of the same name replaces it.</summary>
       public void AssignAttri( string prefix, bool global, string name, string value )
       {
+         context.State.Values.RemoveAll( v => v.Key == name);
          context.State.Values.Add( new KeyValuePair<string, string>( name, value));
       }
 
@@ -207,6 +209,7 @@ namespace GeneXus.Http
       public void DispatchAjaxEvent( )
       {
          InitializeDynEvents( );
+         GxWebStd.set_html_headers( context, 0, "", "");
          GxRequestState st = context.State;
          string meta;
          if ( st.Parms.Length < 2 || !eventMetadata.TryGetValue( st.Parms[1], out meta) ) return;
@@ -265,6 +268,7 @@ namespace GeneXus.Http
       public static void set_html_headers( IGxContext context, int cache, string contentType, string charset )
       {
          context.GX_webresponse.ContentType = string.IsNullOrEmpty( contentType) ? "application/json" : contentType;
+         context.GX_webresponse.Charset = "utf-8";
          context.GX_webresponse.AppendHeader( "Cache-Control", "no-store");
       }
 

@@ -27,8 +27,10 @@ namespace GeneXus.WebControls
 
       public int ItemCount { get { return Items.Count; } }
 
+      /// <summary>An item of the same value is replaced.</summary>
       public void addItem( string value, string description, short index )
       {
+         Items.RemoveAll( it => it.Key == value);
          Items.Add( new KeyValuePair<string, string>( value, description));
       }
 

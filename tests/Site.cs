@@ -48,7 +48,7 @@ namespace PolizaTests
       public static Dictionary<string, string> Form( string page )
       {
          var f = new Dictionary<string, string>();
-         foreach ( Match m in Regex.Matches( page, "<input type=\"(hidden|text|checkbox)\"[^>]*name=\"([^\"]+)\" value=\"([^\"]*)\"([^>]*)>") )
+         foreach ( Match m in Regex.Matches( page, "<input type=\"(hidden|text|checkbox)\"[^>]*name=\"([^\"]+)\"(?: id=\"[^\"]*\")? value=\"([^\"]*)\"([^>]*)>") )
             if ( !m.Groups[4].Value.Contains( "disabled") && (m.Groups[1].Value != "checkbox" || m.Groups[4].Value.Contains( "checked")) )
                f[m.Groups[2].Value] = HttpUtility.HtmlDecode( m.Groups[3].Value);
          foreach ( Match m in Regex.Matches( page, "<select id=\"[^\"]+\" name=\"([^\"]+)\"([^>]*)>(.*?)</select>") )
