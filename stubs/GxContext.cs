@@ -98,7 +98,7 @@ namespace GeneXus.Application
       int hnd;
       LocalUtil local = new LocalUtil();
 
-      public GxContext( ) : this( ++lastHandle, new List<IGxDataStore>(), System.Web.HttpContext.Current )
+      public GxContext( ) : this( System.Threading.Interlocked.Increment( ref lastHandle), new List<IGxDataStore>(), System.Web.HttpContext.Current )
       {
       }
 
