@@ -40,7 +40,7 @@ namespace PolizaTests
       [Fact]
       public void NumberValidationLoadsThePolicy( )
       {
-         string number = "AJ" + Environment.TickCount;
+         string number = Site.Unique( "AJ");
          Site.Sql( "INSERT INTO POLIZA VALUES (@p1, '05', 2025, 'PR-9', 'USD', '2025-05-02', '2025-05-03', '2099-01-01', true, 'P', false, true, '', '', 1, 12, false, 7, '', 0, 33, NULL, @p2)", number, Site.NewParty( "Eva", "Diaz", "Paz"));
          string answer = site.Post( "?gxajaxEvt,VALID_POLIZA_POLIZANUMERO", new Dictionary<string, string> { { "POLIZA_POLIZANUMERO", number }, { "vMODE", "INS" } });
          Assert.Contains( "\"Gx_mode\":\"UPD\"", answer);
@@ -53,7 +53,7 @@ namespace PolizaTests
       [Fact]
       public void FullAjaxEnterStoresThePolicyAndAnswersJson( )
       {
-         string number = "FA" + Environment.TickCount;
+         string number = Site.Unique( "FA");
          Dictionary<string, string> form = Site.Form( site.Get());
          form["POLIZA_POLIZANUMERO"] = number;
          form["POLIZA_POLIZAPERIODOCONTABLEMES"] = "01";

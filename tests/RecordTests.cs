@@ -6,9 +6,8 @@ namespace PolizaTests
    /// <summary>Jobs J2-J7: view, create, load, change, delete and browse, as a browser posts them.</summary>
    public class RecordTests
    {
-      static int seq = Environment.TickCount & 0xFFFFF;
       readonly Site site = new Site();
-      readonly string prefix = "T" + (++seq).ToString( "X5") + "-";
+      readonly string prefix = Site.Unique( "T");
 
       /// <summary>A policy stored with SQL, valid until the given date.</summary>
       static void StorePolicy( string number, long party, DateTime hasta )

@@ -91,12 +91,20 @@ namespace PolizaTests
          }
       }
 
-      static int next = Environment.TickCount & 0xFFFFF;
+      /// <summary>The run's second, so that what one run stores does not meet another's.</summary>
+      static readonly long stamp = DateTime.UtcNow.Ticks / 10000000 % 100000000;
+      static int next;
+
+      /// <summary>A policy number of the test's own.</summary>
+      public static string Unique( string tag )
+      {
+         return tag + stamp + (++next).ToString( "D2") + "-";
+      }
 
       /// <summary>A contracting party of the test's own.</summary>
       public static long NewParty( string name, string surname, string second )
       {
-         long id = 100000000 + (++next);
+         long id = stamp * 100 + (++next);
          Sql( "INSERT INTO ENTIDAD VALUES (@p1, @p2, @p3, @p4, @p5)", id, "C" + id, name, surname, second);
          return id;
       }
