@@ -38,11 +38,11 @@ namespace GeneXus.Programs.wwpbaseobjects
 
       /// <summary>
       /// The page's body starts transparent for client scripts to reveal; without them it is
-      /// shown at once.
+      /// shown at once, each label above its field.
       /// </summary>
       public override void master_styles( )
       {
-         context.WriteHtmlTextNl( "<style>body{opacity:1!important}</style>") ;
+         context.WriteHtmlTextNl( "<style>body{opacity:1!important} label{display:block;margin-top:4px}</style>") ;
       }
    }
 
