@@ -148,6 +148,8 @@ namespace GeneXus.Application
          return first == "gxajaxEvt" || first == "gxfullajaxEvt";
       }
 
+      /// <summary>This host serves whole pages only, shows no generator metadata and leaves the
+      /// URL history to the browser.</summary>
       public bool isSpaRequest( ) { return false; }
       public bool ExposeMetadata( ) { return false; }
       public bool IsLocalStorageSupported( ) { return true; }
@@ -207,6 +209,7 @@ namespace GeneXus.Application
             WriteHtmlTextNl( "<script src=\"" + HttpUtility.HtmlAttributeEncode( name + query) + "\"></script>");
       }
 
+      /// <summary>1 Firefox, 5 Chrome, 0 any other browser.</summary>
       public int GetBrowserType( )
       {
          string ua = httpContext.Request.UserAgent ?? "";
