@@ -110,9 +110,9 @@ namespace GeneXus.Programs
          }
          define_styles( ) ;
          MasterPageObj.master_styles();
-         // json2.js is added only for the browser types 1 and 5, and is skipped when the reported
-         // version is exactly "7.0".
-         if ( ( context.GetBrowserType( ) == 1 || context.GetBrowserType( ) == 5 ) && ( StringUtil.StrCmp(context.GetBrowserVersion( ), "7.0") != 0 ) )
+         // json2.js is added only for the browser types 1 and 5 when the reported version is
+         // "7.0", which has no native JSON.
+         if ( ( context.GetBrowserType( ) == 1 || context.GetBrowserType( ) == 5 ) && ( StringUtil.StrCmp(context.GetBrowserVersion( ), "7.0") == 0 ) )
          {
             // Scripts carry a build-number query string so a new build changes the URL and cached
             // copies are not reused.

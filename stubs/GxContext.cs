@@ -209,11 +209,11 @@ namespace GeneXus.Application
             WriteHtmlTextNl( "<script src=\"" + HttpUtility.HtmlAttributeEncode( name + query) + "\"></script>");
       }
 
-      /// <summary>1 Firefox, 5 Chrome, 0 any other browser.</summary>
+      /// <summary>1 Internet Explorer, 5 Internet Explorer Mobile, 0 any other browser.</summary>
       public int GetBrowserType( )
       {
          string ua = httpContext.Request.UserAgent ?? "";
-         return ua.Contains( "Firefox") ? 1 : ua.Contains( "Chrome") ? 5 : 0;
+         return ua.Contains( "IEMobile") ? 5 : ua.Contains( "MSIE") ? 1 : 0;
       }
 
       public string GetBrowserVersion( ) { return httpContext.Request.Browser == null ? "" : httpContext.Request.Browser.Version; }

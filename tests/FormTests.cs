@@ -28,5 +28,13 @@ namespace PolizaTests
          Assert.Equal( "", Site.Value( page, "_EventName"));
          Assert.Contains( site.Cookies.GetCookies( new System.Uri( Site.Url)).Cast<System.Net.Cookie>(), c => c.Name == "GX_SESSION_ID" && c.Value.Length > 0);
       }
+
+      [Fact]
+      public void JsonScriptIsAddedForTheBrowserVersionWithoutNativeJson( )
+      {
+         var http = new System.Net.Http.HttpClient();
+         http.DefaultRequestHeaders.TryAddWithoutValidation( "User-Agent", "Mozilla/4.0 (compatible; MSIE 7.0; Windows NT 5.1)");
+         Assert.Contains( "<script src=\"json2.js?", http.GetStringAsync( Site.Url).Result);
+      }
    }
 }
