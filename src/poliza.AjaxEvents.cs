@@ -13,7 +13,7 @@ namespace GeneXus.Programs
 			// Reads the estado the client currently shows into the attribute. The value is then
 			// written back in canonical one-digit form before the date is checked.
 			A452Poliza_Estado = (short)(NumberUtil.Val( cmbPoliza_Estado.CurrentValue, "."));
-			cmbPoliza_Estado.CurrentValue = StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0);
+			cmbPoliza_Estado.CurrentValue = StringUtil.Str( A452Poliza_Estado, 1, 0);
 			// An empty date counts as valid, and so does any date from 1753-01-01 on. Only a
 			// non-empty date before that fails, and even then the method continues and still
 			// recomputes estado.
@@ -34,26 +34,26 @@ namespace GeneXus.Programs
 			// date equal to today gives 2, and so does an empty date (DateTime.MinValue), which
 			// passed the range check above.
 			A452Poliza_Estado = (short)((A373Poliza_PolizaVigenciaHasta>DateTimeUtil.Today( context)) ? 1 : 2);
-			cmbPoliza_Estado.CurrentValue = StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0);
+			cmbPoliza_Estado.CurrentValue = StringUtil.Str( A452Poliza_Estado, 1, 0);
 			dynload_actions( ) ;
 			// Once dynload_actions has run, the computed estado is passed through getValidValue so
 			// that the value sent back is one of the combo's own entries. This only happens when
 			// the combo has items; with none, the raw computed value is kept.
 			if ( cmbPoliza_Estado.ItemCount > 0 )
 			{
-				A452Poliza_Estado = (short)(NumberUtil.Val( cmbPoliza_Estado.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0))), "."));
-				cmbPoliza_Estado.CurrentValue = StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0);
+				A452Poliza_Estado = (short)(NumberUtil.Val( cmbPoliza_Estado.getValidValue(StringUtil.Trim( StringUtil.Str( A452Poliza_Estado, 1, 0))), "."));
+				cmbPoliza_Estado.CurrentValue = StringUtil.Str( A452Poliza_Estado, 1, 0);
 			}
 			// For Ajax requests the value is trimmed, so the combo is matched on the bare digit
 			// and not on the width-padded string from Str.
 			if ( context.isAjaxRequest( ) )
 			{
-				cmbPoliza_Estado.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0));
+				cmbPoliza_Estado.CurrentValue = StringUtil.Trim( StringUtil.Str( A452Poliza_Estado, 1, 0));
 			}
 			// Publishes the estado as a plain digit using "." as the decimal separator, with
 			// leading spaces removed so the client receives "1" or "2".
-			AssignAttri("", false, "A452Poliza_Estado", StringUtil.LTrim( StringUtil.NToC( (decimal)(A452Poliza_Estado), 1, 0, ".", "")));
-			cmbPoliza_Estado.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0));
+			AssignAttri("", false, "A452Poliza_Estado", StringUtil.LTrim( StringUtil.NToC( A452Poliza_Estado, 1, 0, ".", "")));
+			cmbPoliza_Estado.CurrentValue = StringUtil.Trim( StringUtil.Str( A452Poliza_Estado, 1, 0));
 			// Sends the whole combo, its list as well as the selection, so the client redraws it
 			// with the estado computed here.
 			AssignProp("", false, cmbPoliza_Estado_Internalname, "Values", cmbPoliza_Estado.ToJavascriptSource(), true);

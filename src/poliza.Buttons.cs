@@ -21,7 +21,7 @@ namespace GeneXus.Programs
          GxWebStd.gx_button_ctrl( context, bttBtn_select_Internalname, "Seleccionar", "ESELECT.", bttBtn_select_Visible, 1);
          DrawEdit( edtPoliza_PolizaNumero_Internalname, "Número", A334Poliza_PolizaNumero, 20, edtPoliza_PolizaNumero_Enabled);
          DrawEdit( edtPoliza_PolizaPeriodoContableMes_Internalname, "Período Contable Mes", A368Poliza_PolizaPeriodoContableMes, 2, edtPoliza_PolizaPeriodoContableMes_Enabled);
-         DrawEdit( edtPoliza_PolizaPeriodoContableAnio_Internalname, "Período Contable Año", StringUtil.LTrim( StringUtil.NToC( (decimal)(A369Poliza_PolizaPeriodoContableAnio), 4, 0, ",", "")), 4, edtPoliza_PolizaPeriodoContableAnio_Enabled);
+         DrawEdit( edtPoliza_PolizaPeriodoContableAnio_Internalname, "Período Contable Año", StringUtil.LTrim( StringUtil.NToC( A369Poliza_PolizaPeriodoContableAnio, 4, 0, ",", "")), 4, edtPoliza_PolizaPeriodoContableAnio_Enabled);
          DrawEdit( edtPoliza_PolizaNroPropuestaCorredor_Internalname, "Nro Propuesta Corredor", A370Poliza_PolizaNroPropuestaCorredor, 20, edtPoliza_PolizaNroPropuestaCorredor_Enabled);
          DrawEdit( edtPoliza_MonedaCodigo_Internalname, "Moneda", A337Poliza_MonedaCodigo, 3, edtPoliza_MonedaCodigo_Enabled);
          DrawEdit( edtPoliza_PolizaFechaEmision_Internalname, "Fecha Emisión", context.localUtil.Format(A371Poliza_PolizaFechaEmision, "99/99/9999"), 10, edtPoliza_PolizaFechaEmision_Enabled);
@@ -37,20 +37,20 @@ namespace GeneXus.Programs
          GxWebStd.gx_checkbox_ctrl( context, chkPoliza_PolizaProvisoria, chkPoliza_PolizaProvisoria_Internalname, A377Poliza_PolizaProvisoria);
          DrawEdit( edtPoliza_PolizaPadre_Internalname, "Póliza Padre", A378Poliza_PolizaPadre, 20, edtPoliza_PolizaPadre_Enabled);
          DrawEdit( edtPoliza_ProductoCodigo_Internalname, "Producto", A336Poliza_ProductoCodigo, 10, edtPoliza_ProductoCodigo_Enabled);
-         DrawEdit( edtPoliza_PolizaDocumentada_Internalname, "Documentada", StringUtil.LTrim( StringUtil.NToC( (decimal)(A379Poliza_PolizaDocumentada), 1, 0, ",", "")), 1, edtPoliza_PolizaDocumentada_Enabled);
-         DrawEdit( edtPoliza_PolizaTipoDocumentacion_Internalname, "Tipo Documentación", StringUtil.LTrim( StringUtil.NToC( (decimal)(A380Poliza_PolizaTipoDocumentacion), 4, 0, ",", "")), 4, edtPoliza_PolizaTipoDocumentacion_Enabled);
-         DrawEdit( edtPoliza_ContratanteId_Internalname, "Contratante", StringUtil.LTrim( StringUtil.NToC( (decimal)(A338Poliza_ContratanteId), 10, 0, ",", "")), 10, edtPoliza_ContratanteId_Enabled);
+         DrawEdit( edtPoliza_PolizaDocumentada_Internalname, "Documentada", StringUtil.LTrim( StringUtil.NToC( A379Poliza_PolizaDocumentada, 1, 0, ",", "")), 1, edtPoliza_PolizaDocumentada_Enabled);
+         DrawEdit( edtPoliza_PolizaTipoDocumentacion_Internalname, "Tipo Documentación", StringUtil.LTrim( StringUtil.NToC( A380Poliza_PolizaTipoDocumentacion, 4, 0, ",", "")), 4, edtPoliza_PolizaTipoDocumentacion_Enabled);
+         DrawEdit( edtPoliza_ContratanteId_Internalname, "Contratante", StringUtil.LTrim( StringUtil.NToC( A338Poliza_ContratanteId, 10, 0, ",", "")), 10, edtPoliza_ContratanteId_Enabled);
          DrawEdit( edtPoliza_ContratanteCodIdentificador_Internalname, "Cód. Identificador", A448Poliza_ContratanteCodIdentificador, 20, edtPoliza_ContratanteCodIdentificador_Enabled);
          DrawEdit( edtPoliza_ContratanteNombreCompleto_Internalname, "Nombre Completo", A453Poliza_ContratanteNombreCompleto, 182, edtPoliza_ContratanteNombreCompleto_Enabled);
          GxWebStd.gx_label_ctrl( context, chkPoliza_PolizaReaseguroFacultativo_Internalname, "Reaseguro Facultativo");
          GxWebStd.gx_checkbox_ctrl( context, chkPoliza_PolizaReaseguroFacultativo, chkPoliza_PolizaReaseguroFacultativo_Internalname, A381Poliza_PolizaReaseguroFacultativo);
-         DrawEdit( edtPoliza_EmpresaRut_Internalname, "Empresa RUT", StringUtil.LTrim( StringUtil.NToC( (decimal)(A339Poliza_EmpresaRut), 9, 0, ",", "")), 9, edtPoliza_EmpresaRut_Enabled);
+         DrawEdit( edtPoliza_EmpresaRut_Internalname, "Empresa RUT", StringUtil.LTrim( StringUtil.NToC( A339Poliza_EmpresaRut, 9, 0, ",", "")), 9, edtPoliza_EmpresaRut_Enabled);
          DrawEdit( edtPoliza_PolizaLider_Internalname, "Póliza Líder", A382Poliza_PolizaLider, 20, edtPoliza_PolizaLider_Enabled);
-         DrawEdit( edtPoliza_PolizaCancelada_Internalname, "Cancelada", StringUtil.LTrim( StringUtil.NToC( (decimal)(A383Poliza_PolizaCancelada), 1, 0, ",", "")), 1, edtPoliza_PolizaCancelada_Enabled);
-         DrawEdit( edtPoliza_PolizaGestion_Internalname, "Gestión", StringUtil.LTrim( StringUtil.NToC( (decimal)(A384Poliza_PolizaGestion), 4, 0, ",", "")), 4, edtPoliza_PolizaGestion_Enabled);
+         DrawEdit( edtPoliza_PolizaCancelada_Internalname, "Cancelada", StringUtil.LTrim( StringUtil.NToC( A383Poliza_PolizaCancelada, 1, 0, ",", "")), 1, edtPoliza_PolizaCancelada_Enabled);
+         DrawEdit( edtPoliza_PolizaGestion_Internalname, "Gestión", StringUtil.LTrim( StringUtil.NToC( A384Poliza_PolizaGestion, 4, 0, ",", "")), 4, edtPoliza_PolizaGestion_Enabled);
          DrawEdit( edtPoliza_PolizaFechaHoraCarga_Internalname, "Fecha Hora Carga", context.localUtil.TToC( A385Poliza_PolizaFechaHoraCarga, 10, 8, 0, 3, "/", ":", " "), 19, edtPoliza_PolizaFechaHoraCarga_Enabled);
          GxWebStd.gx_label_ctrl( context, cmbPoliza_Estado_Internalname, "Estado");
-         GxWebStd.gx_combobox_ctrl( context, cmbPoliza_Estado, cmbPoliza_Estado_Internalname, StringUtil.Trim( StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0)));
+         GxWebStd.gx_combobox_ctrl( context, cmbPoliza_Estado, cmbPoliza_Estado_Internalname, StringUtil.Trim( StringUtil.Str( A452Poliza_Estado, 1, 0)));
          GxWebStd.gx_button_ctrl( context, bttBtn_enter_Internalname, "Confirmar", "EENTER.", bttBtn_enter_Visible, bttBtn_enter_Enabled);
          GxWebStd.gx_button_ctrl( context, bttBtn_cancel_Internalname, "Cancelar", "ECANCEL.", bttBtn_cancel_Visible, 1);
          GxWebStd.gx_button_ctrl( context, bttBtn_delete_Internalname, "Eliminar", "EDELETE.", bttBtn_delete_Visible, bttBtn_delete_Enabled);
@@ -152,7 +152,7 @@ namespace GeneXus.Programs
             GX_msglist.addItem(context.GetMessage( "GXM_nomorerec", ""), 0, "", true);
          }
          IsConfirmed = 0;
-         AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( (decimal)(IsConfirmed), 4, 0));
+         AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( IsConfirmed, 4, 0));
          standaloneNotModal( ) ;
          standaloneModal( ) ;
       }

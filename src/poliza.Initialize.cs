@@ -33,7 +33,7 @@ namespace GeneXus.Programs {
          Z378Poliza_PolizaPadre = "";
          Z336Poliza_ProductoCodigo = "";
          Z382Poliza_PolizaLider = "";
-         Z385Poliza_PolizaFechaHoraCarga = (DateTime)(DateTime.MinValue);
+         Z385Poliza_PolizaFechaHoraCarga = DateTime.MinValue;
          scmdbuf = "";
          gxfirstwebparm = "";
          gxfirstwebparm_bkp = "";
@@ -64,7 +64,7 @@ namespace GeneXus.Programs {
          A448Poliza_ContratanteCodIdentificador = "";
          A453Poliza_ContratanteNombreCompleto = "";
          A382Poliza_PolizaLider = "";
-         A385Poliza_PolizaFechaHoraCarga = (DateTime)(DateTime.MinValue);
+         A385Poliza_PolizaFechaHoraCarga = DateTime.MinValue;
          bttBtn_enter_Jsonclick = "";
          bttBtn_cancel_Jsonclick = "";
          bttBtn_delete_Jsonclick = "";
@@ -217,7 +217,7 @@ namespace GeneXus.Programs {
          ZZ378Poliza_PolizaPadre = "";
          ZZ336Poliza_ProductoCodigo = "";
          ZZ382Poliza_PolizaLider = "";
-         ZZ385Poliza_PolizaFechaHoraCarga = (DateTime)(DateTime.MinValue);
+         ZZ385Poliza_PolizaFechaHoraCarga = DateTime.MinValue;
          ZZ448Poliza_ContratanteCodIdentificador = "";
          ZZ263Entidad_EntidadNombre = "";
          ZZ264Entidad_EntidadApellido = "";

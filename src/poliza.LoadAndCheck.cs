@@ -17,23 +17,23 @@ namespace GeneXus.Programs
 		protected void disable_std_buttons_dsp( )
 		{
 			bttBtn_delete_Visible = 0;
-			AssignProp("", false, bttBtn_delete_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttBtn_delete_Visible), 5, 0), true);
+			AssignProp("", false, bttBtn_delete_Internalname, "Visible", StringUtil.LTrimStr( bttBtn_delete_Visible, 5, 0), true);
 			bttBtn_first_Visible = 0;
-			AssignProp("", false, bttBtn_first_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttBtn_first_Visible), 5, 0), true);
+			AssignProp("", false, bttBtn_first_Internalname, "Visible", StringUtil.LTrimStr( bttBtn_first_Visible, 5, 0), true);
 			bttBtn_previous_Visible = 0;
-			AssignProp("", false, bttBtn_previous_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttBtn_previous_Visible), 5, 0), true);
+			AssignProp("", false, bttBtn_previous_Internalname, "Visible", StringUtil.LTrimStr( bttBtn_previous_Visible, 5, 0), true);
 			bttBtn_next_Visible = 0;
-			AssignProp("", false, bttBtn_next_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttBtn_next_Visible), 5, 0), true);
+			AssignProp("", false, bttBtn_next_Internalname, "Visible", StringUtil.LTrimStr( bttBtn_next_Visible, 5, 0), true);
 			bttBtn_last_Visible = 0;
-			AssignProp("", false, bttBtn_last_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttBtn_last_Visible), 5, 0), true);
+			AssignProp("", false, bttBtn_last_Internalname, "Visible", StringUtil.LTrimStr( bttBtn_last_Visible, 5, 0), true);
 			bttBtn_select_Visible = 0;
-			AssignProp("", false, bttBtn_select_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttBtn_select_Visible), 5, 0), true);
+			AssignProp("", false, bttBtn_select_Internalname, "Visible", StringUtil.LTrimStr( bttBtn_select_Visible, 5, 0), true);
 			bttBtn_delete_Visible = 0;
-			AssignProp("", false, bttBtn_delete_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttBtn_delete_Visible), 5, 0), true);
+			AssignProp("", false, bttBtn_delete_Internalname, "Visible", StringUtil.LTrimStr( bttBtn_delete_Visible, 5, 0), true);
 			if ( IsDsp() )
 			{
 				bttBtn_enter_Visible = 0;
-				AssignProp("", false, bttBtn_enter_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttBtn_enter_Visible), 5, 0), true);
+				AssignProp("", false, bttBtn_enter_Internalname, "Visible", StringUtil.LTrimStr( bttBtn_enter_Visible, 5, 0), true);
 			}
 			DisableAttributes0U35( ) ;
 		}
@@ -165,22 +165,22 @@ namespace GeneXus.Programs
 			if ( StringUtil.StrCmp(Gx_mode, "INS") == 0 )
 			{
 				bttBtn_delete_Enabled = 0;
-				AssignProp("", false, bttBtn_delete_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtn_delete_Enabled), 5, 0), true);
+				AssignProp("", false, bttBtn_delete_Internalname, "Enabled", StringUtil.LTrimStr( bttBtn_delete_Enabled, 5, 0), true);
 			}
 			else
 			{
 				bttBtn_delete_Enabled = 1;
-				AssignProp("", false, bttBtn_delete_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtn_delete_Enabled), 5, 0), true);
+				AssignProp("", false, bttBtn_delete_Internalname, "Enabled", StringUtil.LTrimStr( bttBtn_delete_Enabled, 5, 0), true);
 			}
 			if ( StringUtil.StrCmp(Gx_mode, "DSP") == 0 )
 			{
 				bttBtn_enter_Enabled = 0;
-				AssignProp("", false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtn_enter_Enabled), 5, 0), true);
+				AssignProp("", false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( bttBtn_enter_Enabled, 5, 0), true);
 			}
 			else
 			{
 				bttBtn_enter_Enabled = 1;
-				AssignProp("", false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtn_enter_Enabled), 5, 0), true);
+				AssignProp("", false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( bttBtn_enter_Enabled, 5, 0), true);
 			}
 		}
 
@@ -198,7 +198,7 @@ namespace GeneXus.Programs
 				A369Poliza_PolizaPeriodoContableAnio = T000U5_A369Poliza_PolizaPeriodoContableAnio[0];
 				// The year is written with at most four digits; RUT below uses nine and the
 				// contracting party id ten.
-				AssignAttri("", false, "A369Poliza_PolizaPeriodoContableAnio", StringUtil.LTrimStr( (decimal)(A369Poliza_PolizaPeriodoContableAnio), 4, 0));
+				AssignAttri("", false, "A369Poliza_PolizaPeriodoContableAnio", StringUtil.LTrimStr( A369Poliza_PolizaPeriodoContableAnio, 4, 0));
 				A370Poliza_PolizaNroPropuestaCorredor = T000U5_A370Poliza_PolizaNroPropuestaCorredor[0];
 				AssignAttri("", false, "A370Poliza_PolizaNroPropuestaCorredor", A370Poliza_PolizaNroPropuestaCorredor);
 				A337Poliza_MonedaCodigo = T000U5_A337Poliza_MonedaCodigo[0];
@@ -222,21 +222,21 @@ namespace GeneXus.Programs
 				A336Poliza_ProductoCodigo = T000U5_A336Poliza_ProductoCodigo[0];
 				AssignAttri("", false, "A336Poliza_ProductoCodigo", A336Poliza_ProductoCodigo);
 				A379Poliza_PolizaDocumentada = T000U5_A379Poliza_PolizaDocumentada[0];
-				AssignAttri("", false, "A379Poliza_PolizaDocumentada", StringUtil.Str( (decimal)(A379Poliza_PolizaDocumentada), 1, 0));
+				AssignAttri("", false, "A379Poliza_PolizaDocumentada", StringUtil.Str( A379Poliza_PolizaDocumentada, 1, 0));
 				A380Poliza_PolizaTipoDocumentacion = T000U5_A380Poliza_PolizaTipoDocumentacion[0];
-				AssignAttri("", false, "A380Poliza_PolizaTipoDocumentacion", StringUtil.LTrimStr( (decimal)(A380Poliza_PolizaTipoDocumentacion), 4, 0));
+				AssignAttri("", false, "A380Poliza_PolizaTipoDocumentacion", StringUtil.LTrimStr( A380Poliza_PolizaTipoDocumentacion, 4, 0));
 				A448Poliza_ContratanteCodIdentificador = T000U5_A448Poliza_ContratanteCodIdentificador[0];
 				AssignAttri("", false, "A448Poliza_ContratanteCodIdentificador", A448Poliza_ContratanteCodIdentificador);
 				A381Poliza_PolizaReaseguroFacultativo = T000U5_A381Poliza_PolizaReaseguroFacultativo[0];
 				AssignAttri("", false, "A381Poliza_PolizaReaseguroFacultativo", A381Poliza_PolizaReaseguroFacultativo);
 				A339Poliza_EmpresaRut = T000U5_A339Poliza_EmpresaRut[0];
-				AssignAttri("", false, "A339Poliza_EmpresaRut", StringUtil.LTrimStr( (decimal)(A339Poliza_EmpresaRut), 9, 0));
+				AssignAttri("", false, "A339Poliza_EmpresaRut", StringUtil.LTrimStr( A339Poliza_EmpresaRut, 9, 0));
 				A382Poliza_PolizaLider = T000U5_A382Poliza_PolizaLider[0];
 				AssignAttri("", false, "A382Poliza_PolizaLider", A382Poliza_PolizaLider);
 				A383Poliza_PolizaCancelada = T000U5_A383Poliza_PolizaCancelada[0];
-				AssignAttri("", false, "A383Poliza_PolizaCancelada", StringUtil.Str( (decimal)(A383Poliza_PolizaCancelada), 1, 0));
+				AssignAttri("", false, "A383Poliza_PolizaCancelada", StringUtil.Str( A383Poliza_PolizaCancelada, 1, 0));
 				A384Poliza_PolizaGestion = T000U5_A384Poliza_PolizaGestion[0];
-				AssignAttri("", false, "A384Poliza_PolizaGestion", StringUtil.LTrimStr( (decimal)(A384Poliza_PolizaGestion), 4, 0));
+				AssignAttri("", false, "A384Poliza_PolizaGestion", StringUtil.LTrimStr( A384Poliza_PolizaGestion, 4, 0));
 				A385Poliza_PolizaFechaHoraCarga = T000U5_A385Poliza_PolizaFechaHoraCarga[0];
 				// The n-prefixed flags carry the database null state of nullable columns alongside
 				// their values, so an empty load date is told apart from a stored one.
@@ -251,7 +251,7 @@ namespace GeneXus.Programs
 				A266Entidad_EntidadApellidoMat = T000U5_A266Entidad_EntidadApellidoMat[0];
 				n266Entidad_EntidadApellidoMat = T000U5_n266Entidad_EntidadApellidoMat[0];
 				A338Poliza_ContratanteId = T000U5_A338Poliza_ContratanteId[0];
-				AssignAttri("", false, "A338Poliza_ContratanteId", StringUtil.LTrimStr( (decimal)(A338Poliza_ContratanteId), 10, 0));
+				AssignAttri("", false, "A338Poliza_ContratanteId", StringUtil.LTrimStr( A338Poliza_ContratanteId, 10, 0));
 				// After a successful read, the snapshot is taken with -8 so the key and party
 				// fields are included along with the columns.
 				ZM0U35( -8) ;
@@ -268,7 +268,7 @@ namespace GeneXus.Programs
 			// ending today already shows 2. An unset end date compares as the minimum date and
 			// also yields 2.
 			A452Poliza_Estado = (short)(A373Poliza_PolizaVigenciaHasta>DateTimeUtil.Today( context) ? 1 : 2);
-			AssignAttri("", false, "A452Poliza_Estado", StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0));
+			AssignAttri("", false, "A452Poliza_Estado", StringUtil.Str( A452Poliza_Estado, 1, 0));
 			// The full name joins given name, surname and second surname with single spaces and no
 			// trimming. For example "Ana", "Rojas" and an empty second surname give "Ana Rojas "
 			// with a trailing space.
@@ -316,7 +316,7 @@ namespace GeneXus.Programs
 			// Status is recomputed here because the end date may have been edited since load; the
 			// rule matches the one used on load, so both places must change together.
 			A452Poliza_Estado = (short)(A373Poliza_PolizaVigenciaHasta>DateTimeUtil.Today( context) ? 1 : 2);
-			AssignAttri("", false, "A452Poliza_Estado", StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0));
+			AssignAttri("", false, "A452Poliza_Estado", StringUtil.Str( A452Poliza_Estado, 1, 0));
 			// Participation accepts only the exact codes "D", "L" or "P". The comparison is
 			// case-sensitive, so lowercase or padded values are rejected.
 			if ( ! ( ( StringUtil.StrCmp(A375Poliza_PolizaParticipacion, "D") == 0 ) || ( StringUtil.StrCmp(A375Poliza_PolizaParticipacion, "L") == 0 ) || ( StringUtil.StrCmp(A375Poliza_PolizaParticipacion, "P") == 0 ) ) )

@@ -403,7 +403,7 @@ namespace GeneXus.Programs
 				// policy whose end date is today counts as 2. For example, with today as the 10th,
 				// an end date of the 11th gives 1 and an end date of the 10th gives 2.
 				A452Poliza_Estado = (short)(((A373Poliza_PolizaVigenciaHasta>DateTimeUtil.Today( context)) ? 1 : 2));
-				AssignAttri("", false, "A452Poliza_Estado", StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0));
+				AssignAttri("", false, "A452Poliza_Estado", StringUtil.Str( A452Poliza_Estado, 1, 0));
 				// The holder's name is read again here so the form still shows it while the delete
 				// is being checked. Cursor 11 is also closed in EndLevel.
 				pr_sc3.execute(11, new Object[] {A338Poliza_ContratanteId});
@@ -483,7 +483,7 @@ namespace GeneXus.Programs
 				// On any error, the pending redirect and the return flag are cleared so the user
 				// stays on the form with the messages shown.
 				context.wjLoc = "";
-				context.nUserReturn = (short)(0);
+				context.nUserReturn = 0;
 			}
 		}
 

@@ -71,7 +71,7 @@ namespace GeneXus.Programs
          Form.Background = "";
          Form.Textcolor = 0;
          // 0xFFFFFF is white. The text color 0 is black.
-         Form.Backcolor = (int)(0xFFFFFF) ;
+         Form.Backcolor = 0xFFFFFF ;
          Form.Caption = "Poliza";
          bttBtn_delete_Enabled = 1;
          bttBtn_delete_Visible = 1;
@@ -79,7 +79,7 @@ namespace GeneXus.Programs
          bttBtn_enter_Enabled = 1;
          bttBtn_enter_Visible = 1;
          cmbPoliza_Estado_Jsonclick = "";
-         ((GXWebControl)cmbPoliza_Estado).Enabled = 0;
+         cmbPoliza_Estado.Enabled = 0;
          edtPoliza_PolizaFechaHoraCarga_Jsonclick = "";
          edtPoliza_PolizaFechaHoraCarga_Enabled = 1;
          edtPoliza_PolizaGestion_Jsonclick = "";
@@ -90,7 +90,7 @@ namespace GeneXus.Programs
          edtPoliza_PolizaLider_Enabled = 1;
          edtPoliza_EmpresaRut_Jsonclick = "";
          edtPoliza_EmpresaRut_Enabled = 1;
-         ((GXWebControl)chkPoliza_PolizaReaseguroFacultativo).Enabled = 1;
+         chkPoliza_PolizaReaseguroFacultativo.Enabled = 1;
          edtPoliza_ContratanteNombreCompleto_Jsonclick = "";
          // The contracting party name and identifier code are read-only. They come from
          // ContratanteId and are sent back in the validation outputs.
@@ -107,11 +107,11 @@ namespace GeneXus.Programs
          edtPoliza_ProductoCodigo_Enabled = 1;
          edtPoliza_PolizaPadre_Jsonclick = "";
          edtPoliza_PolizaPadre_Enabled = 1;
-         ((GXWebControl)chkPoliza_PolizaProvisoria).Enabled = 1;
-         ((GXWebControl)chkPoliza_PolizaRenovacion).Enabled = 1;
+         chkPoliza_PolizaProvisoria.Enabled = 1;
+         chkPoliza_PolizaRenovacion.Enabled = 1;
          cmbPoliza_PolizaParticipacion_Jsonclick = "";
-         ((GXWebControl)cmbPoliza_PolizaParticipacion).Enabled = 1;
-         ((GXWebControl)chkPoliza_PolizaCoaseguro).Enabled = 1;
+         cmbPoliza_PolizaParticipacion.Enabled = 1;
+         chkPoliza_PolizaCoaseguro.Enabled = 1;
          edtPoliza_PolizaVigenciaHasta_Jsonclick = "";
          edtPoliza_PolizaVigenciaHasta_Enabled = 1;
          edtPoliza_PolizaVigenciaDesde_Jsonclick = "";
@@ -202,8 +202,8 @@ namespace GeneXus.Programs
             // Rebuilds Estado through its one-digit text form so the attribute always matches one
             // of the combo's item codes. For example, 2 becomes "2", the code "2" is looked up
             // among the items, and it parses back to 2.
-            A452Poliza_Estado = (short)(NumberUtil.Val( cmbPoliza_Estado.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0))), "."));
-            AssignAttri("", false, "A452Poliza_Estado", StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0));
+            A452Poliza_Estado = (short)(NumberUtil.Val( cmbPoliza_Estado.getValidValue(StringUtil.Trim( StringUtil.Str( A452Poliza_Estado, 1, 0))), "."));
+            AssignAttri("", false, "A452Poliza_Estado", StringUtil.Str( A452Poliza_Estado, 1, 0));
          }
       }
 
@@ -212,7 +212,7 @@ namespace GeneXus.Programs
          // Clears any pending confirmation whenever a new key is loaded, so a confirm step from
          // the previous record does not carry over.
          IsConfirmed = 0;
-         AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( (decimal)(IsConfirmed), 4, 0));
+         AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( IsConfirmed, 4, 0));
          getEqualNoModal( ) ;
          // Focus moves to the accounting month, the first field after the policy number key.
          GX_FocusControl = edtPoliza_PolizaPeriodoContableMes_Internalname;
@@ -254,7 +254,7 @@ namespace GeneXus.Programs
          // Reads the posted combo value with "." as the decimal separator. The short cast holds
          // because Estado uses single-digit codes.
          A452Poliza_Estado = (short)(NumberUtil.Val( cmbPoliza_Estado.CurrentValue, "."));
-         cmbPoliza_Estado.CurrentValue = StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0);
+         cmbPoliza_Estado.CurrentValue = StringUtil.Str( A452Poliza_Estado, 1, 0);
          // The participation code is read from the combo before the key reload, so a selection
          // made on the client is kept.
          A375Poliza_PolizaParticipacion = cmbPoliza_PolizaParticipacion.CurrentValue;
@@ -285,20 +285,20 @@ namespace GeneXus.Programs
          A381Poliza_PolizaReaseguroFacultativo = StringUtil.StrToBool( StringUtil.BoolToStr( A381Poliza_PolizaReaseguroFacultativo));
          if ( cmbPoliza_Estado.ItemCount > 0 )
          {
-            A452Poliza_Estado = (short)(NumberUtil.Val( cmbPoliza_Estado.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0))), "."));
-            cmbPoliza_Estado.CurrentValue = StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0);
+            A452Poliza_Estado = (short)(NumberUtil.Val( cmbPoliza_Estado.getValidValue(StringUtil.Trim( StringUtil.Str( A452Poliza_Estado, 1, 0))), "."));
+            cmbPoliza_Estado.CurrentValue = StringUtil.Str( A452Poliza_Estado, 1, 0);
          }
          if ( context.isAjaxRequest( ) )
          {
             // Same as above for Estado: it is sent as trimmed text, for example "1" rather than a
             // padded form.
-            cmbPoliza_Estado.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0));
+            cmbPoliza_Estado.CurrentValue = StringUtil.Trim( StringUtil.Str( A452Poliza_Estado, 1, 0));
          }
          /*  Sending validation outputs */
          AssignAttri("", false, "A368Poliza_PolizaPeriodoContableMes", A368Poliza_PolizaPeriodoContableMes);
          // The year is sent as up to 4 digits with no separator. For example, 2024 is sent as
          // "2024".
-         AssignAttri("", false, "A369Poliza_PolizaPeriodoContableAnio", StringUtil.LTrim( StringUtil.NToC( (decimal)(A369Poliza_PolizaPeriodoContableAnio), 4, 0, ".", "")));
+         AssignAttri("", false, "A369Poliza_PolizaPeriodoContableAnio", StringUtil.LTrim( StringUtil.NToC( A369Poliza_PolizaPeriodoContableAnio, 4, 0, ".", "")));
          AssignAttri("", false, "A370Poliza_PolizaNroPropuestaCorredor", A370Poliza_PolizaNroPropuestaCorredor);
          AssignAttri("", false, "A337Poliza_MonedaCodigo", A337Poliza_MonedaCodigo);
          // Dates use the 99/99/9999 pattern, a 2-2-4 digit layout. The field order follows the
@@ -316,21 +316,21 @@ namespace GeneXus.Programs
          AssignAttri("", false, "A377Poliza_PolizaProvisoria", A377Poliza_PolizaProvisoria);
          AssignAttri("", false, "A378Poliza_PolizaPadre", A378Poliza_PolizaPadre);
          AssignAttri("", false, "A336Poliza_ProductoCodigo", A336Poliza_ProductoCodigo);
-         AssignAttri("", false, "A379Poliza_PolizaDocumentada", StringUtil.LTrim( StringUtil.NToC( (decimal)(A379Poliza_PolizaDocumentada), 1, 0, ".", "")));
-         AssignAttri("", false, "A380Poliza_PolizaTipoDocumentacion", StringUtil.LTrim( StringUtil.NToC( (decimal)(A380Poliza_PolizaTipoDocumentacion), 4, 0, ".", "")));
+         AssignAttri("", false, "A379Poliza_PolizaDocumentada", StringUtil.LTrim( StringUtil.NToC( A379Poliza_PolizaDocumentada, 1, 0, ".", "")));
+         AssignAttri("", false, "A380Poliza_PolizaTipoDocumentacion", StringUtil.LTrim( StringUtil.NToC( A380Poliza_PolizaTipoDocumentacion, 4, 0, ".", "")));
          // ContratanteId allows up to 10 digits and EmpresaRut up to 9, while Documentada,
          // Cancelada and Estado are single digits.
-         AssignAttri("", false, "A338Poliza_ContratanteId", StringUtil.LTrim( StringUtil.NToC( (decimal)(A338Poliza_ContratanteId), 10, 0, ".", "")));
+         AssignAttri("", false, "A338Poliza_ContratanteId", StringUtil.LTrim( StringUtil.NToC( A338Poliza_ContratanteId, 10, 0, ".", "")));
          AssignAttri("", false, "A381Poliza_PolizaReaseguroFacultativo", A381Poliza_PolizaReaseguroFacultativo);
-         AssignAttri("", false, "A339Poliza_EmpresaRut", StringUtil.LTrim( StringUtil.NToC( (decimal)(A339Poliza_EmpresaRut), 9, 0, ".", "")));
+         AssignAttri("", false, "A339Poliza_EmpresaRut", StringUtil.LTrim( StringUtil.NToC( A339Poliza_EmpresaRut, 9, 0, ".", "")));
          AssignAttri("", false, "A382Poliza_PolizaLider", A382Poliza_PolizaLider);
-         AssignAttri("", false, "A383Poliza_PolizaCancelada", StringUtil.LTrim( StringUtil.NToC( (decimal)(A383Poliza_PolizaCancelada), 1, 0, ".", "")));
-         AssignAttri("", false, "A384Poliza_PolizaGestion", StringUtil.LTrim( StringUtil.NToC( (decimal)(A384Poliza_PolizaGestion), 4, 0, ".", "")));
+         AssignAttri("", false, "A383Poliza_PolizaCancelada", StringUtil.LTrim( StringUtil.NToC( A383Poliza_PolizaCancelada, 1, 0, ".", "")));
+         AssignAttri("", false, "A384Poliza_PolizaGestion", StringUtil.LTrim( StringUtil.NToC( A384Poliza_PolizaGestion, 4, 0, ".", "")));
          // The timestamp is sent as a 10-character date and an 8-character time, joined with "/",
          // ":" and a space.
          AssignAttri("", false, "A385Poliza_PolizaFechaHoraCarga", context.localUtil.TToC( A385Poliza_PolizaFechaHoraCarga, 10, 8, 0, 3, "/", ":", " "));
-         AssignAttri("", false, "A452Poliza_Estado", StringUtil.LTrim( StringUtil.NToC( (decimal)(A452Poliza_Estado), 1, 0, ".", "")));
-         cmbPoliza_Estado.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0));
+         AssignAttri("", false, "A452Poliza_Estado", StringUtil.LTrim( StringUtil.NToC( A452Poliza_Estado, 1, 0, ".", "")));
+         cmbPoliza_Estado.CurrentValue = StringUtil.Trim( StringUtil.Str( A452Poliza_Estado, 1, 0));
          AssignProp("", false, cmbPoliza_Estado_Internalname, "Values", cmbPoliza_Estado.ToJavascriptSource(), true);
          // The entity name parts are sent alongside the full name, so the client receives every
          // piece used for the contracting party.
@@ -345,7 +345,7 @@ namespace GeneXus.Programs
          // both sets back on submit.
          GxWebStd.gx_hidden_field( context, "Z334Poliza_PolizaNumero", Z334Poliza_PolizaNumero);
          GxWebStd.gx_hidden_field( context, "Z368Poliza_PolizaPeriodoContableMes", Z368Poliza_PolizaPeriodoContableMes);
-         GxWebStd.gx_hidden_field( context, "Z369Poliza_PolizaPeriodoContableAnio", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z369Poliza_PolizaPeriodoContableAnio), 4, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "Z369Poliza_PolizaPeriodoContableAnio", StringUtil.LTrim( StringUtil.NToC( Z369Poliza_PolizaPeriodoContableAnio, 4, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "Z370Poliza_PolizaNroPropuestaCorredor", Z370Poliza_PolizaNroPropuestaCorredor);
          GxWebStd.gx_hidden_field( context, "Z337Poliza_MonedaCodigo", Z337Poliza_MonedaCodigo);
          GxWebStd.gx_hidden_field( context, "Z371Poliza_PolizaFechaEmision", context.localUtil.Format(Z371Poliza_PolizaFechaEmision, "99/99/9999"));
@@ -357,16 +357,16 @@ namespace GeneXus.Programs
          GxWebStd.gx_hidden_field( context, "Z377Poliza_PolizaProvisoria", StringUtil.BoolToStr( Z377Poliza_PolizaProvisoria));
          GxWebStd.gx_hidden_field( context, "Z378Poliza_PolizaPadre", Z378Poliza_PolizaPadre);
          GxWebStd.gx_hidden_field( context, "Z336Poliza_ProductoCodigo", Z336Poliza_ProductoCodigo);
-         GxWebStd.gx_hidden_field( context, "Z379Poliza_PolizaDocumentada", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z379Poliza_PolizaDocumentada), 1, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "Z380Poliza_PolizaTipoDocumentacion", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z380Poliza_PolizaTipoDocumentacion), 4, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "Z338Poliza_ContratanteId", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z338Poliza_ContratanteId), 10, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "Z379Poliza_PolizaDocumentada", StringUtil.LTrim( StringUtil.NToC( Z379Poliza_PolizaDocumentada, 1, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "Z380Poliza_PolizaTipoDocumentacion", StringUtil.LTrim( StringUtil.NToC( Z380Poliza_PolizaTipoDocumentacion, 4, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "Z338Poliza_ContratanteId", StringUtil.LTrim( StringUtil.NToC( Z338Poliza_ContratanteId, 10, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "Z381Poliza_PolizaReaseguroFacultativo", StringUtil.BoolToStr( Z381Poliza_PolizaReaseguroFacultativo));
-         GxWebStd.gx_hidden_field( context, "Z339Poliza_EmpresaRut", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z339Poliza_EmpresaRut), 9, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "Z339Poliza_EmpresaRut", StringUtil.LTrim( StringUtil.NToC( Z339Poliza_EmpresaRut, 9, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "Z382Poliza_PolizaLider", Z382Poliza_PolizaLider);
-         GxWebStd.gx_hidden_field( context, "Z383Poliza_PolizaCancelada", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z383Poliza_PolizaCancelada), 1, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "Z384Poliza_PolizaGestion", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z384Poliza_PolizaGestion), 4, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "Z383Poliza_PolizaCancelada", StringUtil.LTrim( StringUtil.NToC( Z383Poliza_PolizaCancelada, 1, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "Z384Poliza_PolizaGestion", StringUtil.LTrim( StringUtil.NToC( Z384Poliza_PolizaGestion, 4, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "Z385Poliza_PolizaFechaHoraCarga", context.localUtil.TToC( Z385Poliza_PolizaFechaHoraCarga, 10, 8, 0, 3, "/", ":", " "));
-         GxWebStd.gx_hidden_field( context, "Z452Poliza_Estado", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z452Poliza_Estado), 1, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "Z452Poliza_Estado", StringUtil.LTrim( StringUtil.NToC( Z452Poliza_Estado, 1, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "Z448Poliza_ContratanteCodIdentificador", Z448Poliza_ContratanteCodIdentificador);
          GxWebStd.gx_hidden_field( context, "Z263Entidad_EntidadNombre", Z263Entidad_EntidadNombre);
          GxWebStd.gx_hidden_field( context, "Z264Entidad_EntidadApellido", Z264Entidad_EntidadApellido);
@@ -374,8 +374,8 @@ namespace GeneXus.Programs
          GxWebStd.gx_hidden_field( context, "Z453Poliza_ContratanteNombreCompleto", Z453Poliza_ContratanteNombreCompleto);
          // Button states are sent after the reload because the standalone rules may have changed
          // them.
-         AssignProp("", false, bttBtn_delete_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtn_delete_Enabled), 5, 0), true);
-         AssignProp("", false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtn_enter_Enabled), 5, 0), true);
+         AssignProp("", false, bttBtn_delete_Internalname, "Enabled", StringUtil.LTrimStr( bttBtn_delete_Enabled, 5, 0), true);
+         AssignProp("", false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( bttBtn_enter_Enabled, 5, 0), true);
          // Runs after every hidden field above has been written.
          SendCloseFormHiddens( ) ;
       }

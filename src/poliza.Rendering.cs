@@ -15,59 +15,59 @@ namespace GeneXus.Programs
       protected void DisableAttributes0U35( )
       {
          edtPoliza_PolizaNumero_Enabled = 0;
-         AssignProp("", false, edtPoliza_PolizaNumero_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtPoliza_PolizaNumero_Enabled), 5, 0), true);
+         AssignProp("", false, edtPoliza_PolizaNumero_Internalname, "Enabled", StringUtil.LTrimStr( edtPoliza_PolizaNumero_Enabled, 5, 0), true);
          edtPoliza_PolizaPeriodoContableMes_Enabled = 0;
-         AssignProp("", false, edtPoliza_PolizaPeriodoContableMes_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtPoliza_PolizaPeriodoContableMes_Enabled), 5, 0), true);
+         AssignProp("", false, edtPoliza_PolizaPeriodoContableMes_Internalname, "Enabled", StringUtil.LTrimStr( edtPoliza_PolizaPeriodoContableMes_Enabled, 5, 0), true);
          edtPoliza_PolizaPeriodoContableAnio_Enabled = 0;
-         AssignProp("", false, edtPoliza_PolizaPeriodoContableAnio_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtPoliza_PolizaPeriodoContableAnio_Enabled), 5, 0), true);
+         AssignProp("", false, edtPoliza_PolizaPeriodoContableAnio_Internalname, "Enabled", StringUtil.LTrimStr( edtPoliza_PolizaPeriodoContableAnio_Enabled, 5, 0), true);
          edtPoliza_PolizaNroPropuestaCorredor_Enabled = 0;
-         AssignProp("", false, edtPoliza_PolizaNroPropuestaCorredor_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtPoliza_PolizaNroPropuestaCorredor_Enabled), 5, 0), true);
+         AssignProp("", false, edtPoliza_PolizaNroPropuestaCorredor_Internalname, "Enabled", StringUtil.LTrimStr( edtPoliza_PolizaNroPropuestaCorredor_Enabled, 5, 0), true);
          edtPoliza_MonedaCodigo_Enabled = 0;
-         AssignProp("", false, edtPoliza_MonedaCodigo_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtPoliza_MonedaCodigo_Enabled), 5, 0), true);
+         AssignProp("", false, edtPoliza_MonedaCodigo_Internalname, "Enabled", StringUtil.LTrimStr( edtPoliza_MonedaCodigo_Enabled, 5, 0), true);
          edtPoliza_PolizaFechaEmision_Enabled = 0;
-         AssignProp("", false, edtPoliza_PolizaFechaEmision_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtPoliza_PolizaFechaEmision_Enabled), 5, 0), true);
+         AssignProp("", false, edtPoliza_PolizaFechaEmision_Internalname, "Enabled", StringUtil.LTrimStr( edtPoliza_PolizaFechaEmision_Enabled, 5, 0), true);
          edtPoliza_PolizaVigenciaDesde_Enabled = 0;
-         AssignProp("", false, edtPoliza_PolizaVigenciaDesde_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtPoliza_PolizaVigenciaDesde_Enabled), 5, 0), true);
+         AssignProp("", false, edtPoliza_PolizaVigenciaDesde_Internalname, "Enabled", StringUtil.LTrimStr( edtPoliza_PolizaVigenciaDesde_Enabled, 5, 0), true);
          edtPoliza_PolizaVigenciaHasta_Enabled = 0;
-         AssignProp("", false, edtPoliza_PolizaVigenciaHasta_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtPoliza_PolizaVigenciaHasta_Enabled), 5, 0), true);
+         AssignProp("", false, edtPoliza_PolizaVigenciaHasta_Internalname, "Enabled", StringUtil.LTrimStr( edtPoliza_PolizaVigenciaHasta_Enabled, 5, 0), true);
          // Check boxes and combo boxes keep their Enabled flag on the control itself, not in a
          // separate edt field.
          chkPoliza_PolizaCoaseguro.Enabled = 0;
-         AssignProp("", false, chkPoliza_PolizaCoaseguro_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(chkPoliza_PolizaCoaseguro.Enabled), 5, 0), true);
+         AssignProp("", false, chkPoliza_PolizaCoaseguro_Internalname, "Enabled", StringUtil.LTrimStr( chkPoliza_PolizaCoaseguro.Enabled, 5, 0), true);
          cmbPoliza_PolizaParticipacion.Enabled = 0;
-         AssignProp("", false, cmbPoliza_PolizaParticipacion_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbPoliza_PolizaParticipacion.Enabled), 5, 0), true);
+         AssignProp("", false, cmbPoliza_PolizaParticipacion_Internalname, "Enabled", StringUtil.LTrimStr( cmbPoliza_PolizaParticipacion.Enabled, 5, 0), true);
          chkPoliza_PolizaRenovacion.Enabled = 0;
-         AssignProp("", false, chkPoliza_PolizaRenovacion_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(chkPoliza_PolizaRenovacion.Enabled), 5, 0), true);
+         AssignProp("", false, chkPoliza_PolizaRenovacion_Internalname, "Enabled", StringUtil.LTrimStr( chkPoliza_PolizaRenovacion.Enabled, 5, 0), true);
          chkPoliza_PolizaProvisoria.Enabled = 0;
-         AssignProp("", false, chkPoliza_PolizaProvisoria_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(chkPoliza_PolizaProvisoria.Enabled), 5, 0), true);
+         AssignProp("", false, chkPoliza_PolizaProvisoria_Internalname, "Enabled", StringUtil.LTrimStr( chkPoliza_PolizaProvisoria.Enabled, 5, 0), true);
          edtPoliza_PolizaPadre_Enabled = 0;
-         AssignProp("", false, edtPoliza_PolizaPadre_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtPoliza_PolizaPadre_Enabled), 5, 0), true);
+         AssignProp("", false, edtPoliza_PolizaPadre_Internalname, "Enabled", StringUtil.LTrimStr( edtPoliza_PolizaPadre_Enabled, 5, 0), true);
          edtPoliza_ProductoCodigo_Enabled = 0;
-         AssignProp("", false, edtPoliza_ProductoCodigo_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtPoliza_ProductoCodigo_Enabled), 5, 0), true);
+         AssignProp("", false, edtPoliza_ProductoCodigo_Internalname, "Enabled", StringUtil.LTrimStr( edtPoliza_ProductoCodigo_Enabled, 5, 0), true);
          edtPoliza_PolizaDocumentada_Enabled = 0;
-         AssignProp("", false, edtPoliza_PolizaDocumentada_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtPoliza_PolizaDocumentada_Enabled), 5, 0), true);
+         AssignProp("", false, edtPoliza_PolizaDocumentada_Internalname, "Enabled", StringUtil.LTrimStr( edtPoliza_PolizaDocumentada_Enabled, 5, 0), true);
          edtPoliza_PolizaTipoDocumentacion_Enabled = 0;
-         AssignProp("", false, edtPoliza_PolizaTipoDocumentacion_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtPoliza_PolizaTipoDocumentacion_Enabled), 5, 0), true);
+         AssignProp("", false, edtPoliza_PolizaTipoDocumentacion_Internalname, "Enabled", StringUtil.LTrimStr( edtPoliza_PolizaTipoDocumentacion_Enabled, 5, 0), true);
          edtPoliza_ContratanteId_Enabled = 0;
-         AssignProp("", false, edtPoliza_ContratanteId_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtPoliza_ContratanteId_Enabled), 5, 0), true);
+         AssignProp("", false, edtPoliza_ContratanteId_Internalname, "Enabled", StringUtil.LTrimStr( edtPoliza_ContratanteId_Enabled, 5, 0), true);
          edtPoliza_ContratanteCodIdentificador_Enabled = 0;
-         AssignProp("", false, edtPoliza_ContratanteCodIdentificador_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtPoliza_ContratanteCodIdentificador_Enabled), 5, 0), true);
+         AssignProp("", false, edtPoliza_ContratanteCodIdentificador_Internalname, "Enabled", StringUtil.LTrimStr( edtPoliza_ContratanteCodIdentificador_Enabled, 5, 0), true);
          edtPoliza_ContratanteNombreCompleto_Enabled = 0;
-         AssignProp("", false, edtPoliza_ContratanteNombreCompleto_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtPoliza_ContratanteNombreCompleto_Enabled), 5, 0), true);
+         AssignProp("", false, edtPoliza_ContratanteNombreCompleto_Internalname, "Enabled", StringUtil.LTrimStr( edtPoliza_ContratanteNombreCompleto_Enabled, 5, 0), true);
          chkPoliza_PolizaReaseguroFacultativo.Enabled = 0;
-         AssignProp("", false, chkPoliza_PolizaReaseguroFacultativo_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(chkPoliza_PolizaReaseguroFacultativo.Enabled), 5, 0), true);
+         AssignProp("", false, chkPoliza_PolizaReaseguroFacultativo_Internalname, "Enabled", StringUtil.LTrimStr( chkPoliza_PolizaReaseguroFacultativo.Enabled, 5, 0), true);
          edtPoliza_EmpresaRut_Enabled = 0;
-         AssignProp("", false, edtPoliza_EmpresaRut_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtPoliza_EmpresaRut_Enabled), 5, 0), true);
+         AssignProp("", false, edtPoliza_EmpresaRut_Internalname, "Enabled", StringUtil.LTrimStr( edtPoliza_EmpresaRut_Enabled, 5, 0), true);
          edtPoliza_PolizaLider_Enabled = 0;
-         AssignProp("", false, edtPoliza_PolizaLider_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtPoliza_PolizaLider_Enabled), 5, 0), true);
+         AssignProp("", false, edtPoliza_PolizaLider_Internalname, "Enabled", StringUtil.LTrimStr( edtPoliza_PolizaLider_Enabled, 5, 0), true);
          edtPoliza_PolizaCancelada_Enabled = 0;
-         AssignProp("", false, edtPoliza_PolizaCancelada_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtPoliza_PolizaCancelada_Enabled), 5, 0), true);
+         AssignProp("", false, edtPoliza_PolizaCancelada_Internalname, "Enabled", StringUtil.LTrimStr( edtPoliza_PolizaCancelada_Enabled, 5, 0), true);
          edtPoliza_PolizaGestion_Enabled = 0;
-         AssignProp("", false, edtPoliza_PolizaGestion_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtPoliza_PolizaGestion_Enabled), 5, 0), true);
+         AssignProp("", false, edtPoliza_PolizaGestion_Internalname, "Enabled", StringUtil.LTrimStr( edtPoliza_PolizaGestion_Enabled, 5, 0), true);
          edtPoliza_PolizaFechaHoraCarga_Enabled = 0;
-         AssignProp("", false, edtPoliza_PolizaFechaHoraCarga_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtPoliza_PolizaFechaHoraCarga_Enabled), 5, 0), true);
+         AssignProp("", false, edtPoliza_PolizaFechaHoraCarga_Internalname, "Enabled", StringUtil.LTrimStr( edtPoliza_PolizaFechaHoraCarga_Enabled, 5, 0), true);
          cmbPoliza_Estado.Enabled = 0;
-         AssignProp("", false, cmbPoliza_Estado_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbPoliza_Estado.Enabled), 5, 0), true);
+         AssignProp("", false, cmbPoliza_Estado_Internalname, "Enabled", StringUtil.LTrimStr( cmbPoliza_Estado.Enabled, 5, 0), true);
       }
 
       protected void send_integrity_lvl_hashes0U35( )
@@ -185,7 +185,7 @@ namespace GeneXus.Programs
          GxWebStd.gx_hidden_field( context, "Z368Poliza_PolizaPeriodoContableMes", Z368Poliza_PolizaPeriodoContableMes);
          // Numbers are written without thousands separators and left-trimmed; for example a year
          // of 2024 with 4 digits becomes "2024".
-         GxWebStd.gx_hidden_field( context, "Z369Poliza_PolizaPeriodoContableAnio", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z369Poliza_PolizaPeriodoContableAnio), 4, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "Z369Poliza_PolizaPeriodoContableAnio", StringUtil.LTrim( StringUtil.NToC( Z369Poliza_PolizaPeriodoContableAnio, 4, 0, ",", "")));
          GxWebStd.gx_hidden_field( context, "Z370Poliza_PolizaNroPropuestaCorredor", Z370Poliza_PolizaNroPropuestaCorredor);
          GxWebStd.gx_hidden_field( context, "Z337Poliza_MonedaCodigo", Z337Poliza_MonedaCodigo);
          // Dates use the local format with "/" as separator; an empty date stays at
@@ -199,19 +199,19 @@ namespace GeneXus.Programs
          GxWebStd.gx_boolean_hidden_field( context, "Z377Poliza_PolizaProvisoria", Z377Poliza_PolizaProvisoria);
          GxWebStd.gx_hidden_field( context, "Z378Poliza_PolizaPadre", Z378Poliza_PolizaPadre);
          GxWebStd.gx_hidden_field( context, "Z336Poliza_ProductoCodigo", Z336Poliza_ProductoCodigo);
-         GxWebStd.gx_hidden_field( context, "Z379Poliza_PolizaDocumentada", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z379Poliza_PolizaDocumentada), 1, 0, ",", "")));
-         GxWebStd.gx_hidden_field( context, "Z380Poliza_PolizaTipoDocumentacion", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z380Poliza_PolizaTipoDocumentacion), 4, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "Z379Poliza_PolizaDocumentada", StringUtil.LTrim( StringUtil.NToC( Z379Poliza_PolizaDocumentada, 1, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "Z380Poliza_PolizaTipoDocumentacion", StringUtil.LTrim( StringUtil.NToC( Z380Poliza_PolizaTipoDocumentacion, 4, 0, ",", "")));
          GxWebStd.gx_boolean_hidden_field( context, "Z381Poliza_PolizaReaseguroFacultativo", Z381Poliza_PolizaReaseguroFacultativo);
-         GxWebStd.gx_hidden_field( context, "Z339Poliza_EmpresaRut", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z339Poliza_EmpresaRut), 9, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "Z339Poliza_EmpresaRut", StringUtil.LTrim( StringUtil.NToC( Z339Poliza_EmpresaRut, 9, 0, ",", "")));
          GxWebStd.gx_hidden_field( context, "Z382Poliza_PolizaLider", Z382Poliza_PolizaLider);
-         GxWebStd.gx_hidden_field( context, "Z383Poliza_PolizaCancelada", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z383Poliza_PolizaCancelada), 1, 0, ",", "")));
-         GxWebStd.gx_hidden_field( context, "Z384Poliza_PolizaGestion", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z384Poliza_PolizaGestion), 4, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "Z383Poliza_PolizaCancelada", StringUtil.LTrim( StringUtil.NToC( Z383Poliza_PolizaCancelada, 1, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "Z384Poliza_PolizaGestion", StringUtil.LTrim( StringUtil.NToC( Z384Poliza_PolizaGestion, 4, 0, ",", "")));
          // The load timestamp carries 10 date characters and 8 time characters, so its seconds are
          // kept in the hidden value.
          GxWebStd.gx_hidden_field( context, "Z385Poliza_PolizaFechaHoraCarga", context.localUtil.TToC( Z385Poliza_PolizaFechaHoraCarga, 10, 8, 0, 0, "/", ":", " "));
-         GxWebStd.gx_hidden_field( context, "Z338Poliza_ContratanteId", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z338Poliza_ContratanteId), 10, 0, ",", "")));
-         GxWebStd.gx_hidden_field( context, "IsConfirmed", StringUtil.LTrim( StringUtil.NToC( (decimal)(IsConfirmed), 4, 0, ",", "")));
-         GxWebStd.gx_hidden_field( context, "IsModified", StringUtil.LTrim( StringUtil.NToC( (decimal)(IsModified), 4, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "Z338Poliza_ContratanteId", StringUtil.LTrim( StringUtil.NToC( Z338Poliza_ContratanteId, 10, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "IsConfirmed", StringUtil.LTrim( StringUtil.NToC( IsConfirmed, 4, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "IsModified", StringUtil.LTrim( StringUtil.NToC( IsModified, 4, 0, ",", "")));
          GxWebStd.gx_hidden_field( context, "Mode", StringUtil.RTrim( Gx_mode));
          // The contracting party's name parts go back to the page as hidden values even though no
          // editable field is shown for them.
@@ -294,11 +294,11 @@ namespace GeneXus.Programs
       protected void InitializeNonKey0U35( )
       {
          A452Poliza_Estado = 0;
-         AssignAttri("", false, "A452Poliza_Estado", StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0));
+         AssignAttri("", false, "A452Poliza_Estado", StringUtil.Str( A452Poliza_Estado, 1, 0));
          A368Poliza_PolizaPeriodoContableMes = "";
          AssignAttri("", false, "A368Poliza_PolizaPeriodoContableMes", A368Poliza_PolizaPeriodoContableMes);
          A369Poliza_PolizaPeriodoContableAnio = 0;
-         AssignAttri("", false, "A369Poliza_PolizaPeriodoContableAnio", StringUtil.LTrimStr( (decimal)(A369Poliza_PolizaPeriodoContableAnio), 4, 0));
+         AssignAttri("", false, "A369Poliza_PolizaPeriodoContableAnio", StringUtil.LTrimStr( A369Poliza_PolizaPeriodoContableAnio, 4, 0));
          A370Poliza_PolizaNroPropuestaCorredor = "";
          AssignAttri("", false, "A370Poliza_PolizaNroPropuestaCorredor", A370Poliza_PolizaNroPropuestaCorredor);
          A337Poliza_MonedaCodigo = "";
@@ -322,11 +322,11 @@ namespace GeneXus.Programs
          A336Poliza_ProductoCodigo = "";
          AssignAttri("", false, "A336Poliza_ProductoCodigo", A336Poliza_ProductoCodigo);
          A379Poliza_PolizaDocumentada = 0;
-         AssignAttri("", false, "A379Poliza_PolizaDocumentada", StringUtil.Str( (decimal)(A379Poliza_PolizaDocumentada), 1, 0));
+         AssignAttri("", false, "A379Poliza_PolizaDocumentada", StringUtil.Str( A379Poliza_PolizaDocumentada, 1, 0));
          A380Poliza_PolizaTipoDocumentacion = 0;
-         AssignAttri("", false, "A380Poliza_PolizaTipoDocumentacion", StringUtil.LTrimStr( (decimal)(A380Poliza_PolizaTipoDocumentacion), 4, 0));
+         AssignAttri("", false, "A380Poliza_PolizaTipoDocumentacion", StringUtil.LTrimStr( A380Poliza_PolizaTipoDocumentacion, 4, 0));
          A338Poliza_ContratanteId = 0;
-         AssignAttri("", false, "A338Poliza_ContratanteId", StringUtil.LTrimStr( (decimal)(A338Poliza_ContratanteId), 10, 0));
+         AssignAttri("", false, "A338Poliza_ContratanteId", StringUtil.LTrimStr( A338Poliza_ContratanteId, 10, 0));
          A448Poliza_ContratanteCodIdentificador = "";
          AssignAttri("", false, "A448Poliza_ContratanteCodIdentificador", A448Poliza_ContratanteCodIdentificador);
          A453Poliza_ContratanteNombreCompleto = "";
@@ -334,16 +334,16 @@ namespace GeneXus.Programs
          A381Poliza_PolizaReaseguroFacultativo = false;
          AssignAttri("", false, "A381Poliza_PolizaReaseguroFacultativo", A381Poliza_PolizaReaseguroFacultativo);
          A339Poliza_EmpresaRut = 0;
-         AssignAttri("", false, "A339Poliza_EmpresaRut", StringUtil.LTrimStr( (decimal)(A339Poliza_EmpresaRut), 9, 0));
+         AssignAttri("", false, "A339Poliza_EmpresaRut", StringUtil.LTrimStr( A339Poliza_EmpresaRut, 9, 0));
          A382Poliza_PolizaLider = "";
          AssignAttri("", false, "A382Poliza_PolizaLider", A382Poliza_PolizaLider);
          A383Poliza_PolizaCancelada = 0;
-         AssignAttri("", false, "A383Poliza_PolizaCancelada", StringUtil.Str( (decimal)(A383Poliza_PolizaCancelada), 1, 0));
+         AssignAttri("", false, "A383Poliza_PolizaCancelada", StringUtil.Str( A383Poliza_PolizaCancelada, 1, 0));
          A384Poliza_PolizaGestion = 0;
-         AssignAttri("", false, "A384Poliza_PolizaGestion", StringUtil.LTrimStr( (decimal)(A384Poliza_PolizaGestion), 4, 0));
+         AssignAttri("", false, "A384Poliza_PolizaGestion", StringUtil.LTrimStr( A384Poliza_PolizaGestion, 4, 0));
          // The load timestamp's null flag is cleared first and then recomputed, so an empty
          // DateTime.MinValue ends up marked as null.
-         A385Poliza_PolizaFechaHoraCarga = (DateTime)(DateTime.MinValue);
+         A385Poliza_PolizaFechaHoraCarga = DateTime.MinValue;
          n385Poliza_PolizaFechaHoraCarga = false;
          AssignAttri("", false, "A385Poliza_PolizaFechaHoraCarga", context.localUtil.TToC( A385Poliza_PolizaFechaHoraCarga, 10, 8, 0, 3, "/", ":", " "));
          n385Poliza_PolizaFechaHoraCarga = ((DateTime.MinValue==A385Poliza_PolizaFechaHoraCarga) ? true : false);
@@ -380,7 +380,7 @@ namespace GeneXus.Programs
          Z382Poliza_PolizaLider = "";
          Z383Poliza_PolizaCancelada = 0;
          Z384Poliza_PolizaGestion = 0;
-         Z385Poliza_PolizaFechaHoraCarga = (DateTime)(DateTime.MinValue);
+         Z385Poliza_PolizaFechaHoraCarga = DateTime.MinValue;
          Z338Poliza_ContratanteId = 0;
       }
 
@@ -412,7 +412,7 @@ namespace GeneXus.Programs
          while ( idxLst <= Form.Jscriptsrc.Count )
          {
             context.AddJavascriptSource(StringUtil.RTrim( Form.Jscriptsrc.Item(idxLst)), "?20247315413856", true, true);
-            idxLst = (int)((idxLst)+(1));
+            idxLst = idxLst + 1;
          }
          if ( ! outputEnabled )
          {

@@ -102,7 +102,7 @@ namespace GeneXus.Programs
             // "GXM_badnum" against the field, sets AnyError and wbErr, moves focus to the field
             // and stores 0 instead of the posted value. The year must lie in 0..9999 so that the
             // cast to short cannot overflow.
-            if ( ( ( context.localUtil.CToN( cgiGet( edtPoliza_PolizaPeriodoContableAnio_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtPoliza_PolizaPeriodoContableAnio_Internalname), ",", ".") > Convert.ToDecimal( 9999 )) ) )
+            if ( ( ( context.localUtil.CToN( cgiGet( edtPoliza_PolizaPeriodoContableAnio_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtPoliza_PolizaPeriodoContableAnio_Internalname), ",", ".") > 9999) ) )
             {
                GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "POLIZA_POLIZAPERIODOCONTABLEANIO");
                AnyError = 1;
@@ -110,12 +110,12 @@ namespace GeneXus.Programs
                AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
                wbErr = true;
                A369Poliza_PolizaPeriodoContableAnio = 0;
-               AssignAttri("", false, "A369Poliza_PolizaPeriodoContableAnio", StringUtil.LTrimStr( (decimal)(A369Poliza_PolizaPeriodoContableAnio), 4, 0));
+               AssignAttri("", false, "A369Poliza_PolizaPeriodoContableAnio", StringUtil.LTrimStr( A369Poliza_PolizaPeriodoContableAnio, 4, 0));
             }
             else
             {
                A369Poliza_PolizaPeriodoContableAnio = (short)(context.localUtil.CToN( cgiGet( edtPoliza_PolizaPeriodoContableAnio_Internalname), ",", "."));
-               AssignAttri("", false, "A369Poliza_PolizaPeriodoContableAnio", StringUtil.LTrimStr( (decimal)(A369Poliza_PolizaPeriodoContableAnio), 4, 0));
+               AssignAttri("", false, "A369Poliza_PolizaPeriodoContableAnio", StringUtil.LTrimStr( A369Poliza_PolizaPeriodoContableAnio, 4, 0));
             }
             A370Poliza_PolizaNroPropuestaCorredor = cgiGet( edtPoliza_PolizaNroPropuestaCorredor_Internalname);
             AssignAttri("", false, "A370Poliza_PolizaNroPropuestaCorredor", A370Poliza_PolizaNroPropuestaCorredor);
@@ -186,7 +186,7 @@ namespace GeneXus.Programs
             AssignAttri("", false, "A336Poliza_ProductoCodigo", A336Poliza_ProductoCodigo);
             // Only one digit is allowed (0..9). This matches the width-1 Str formatting used when
             // the value is echoed back.
-            if ( ( ( context.localUtil.CToN( cgiGet( edtPoliza_PolizaDocumentada_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtPoliza_PolizaDocumentada_Internalname), ",", ".") > Convert.ToDecimal( 9 )) ) )
+            if ( ( ( context.localUtil.CToN( cgiGet( edtPoliza_PolizaDocumentada_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtPoliza_PolizaDocumentada_Internalname), ",", ".") > 9) ) )
             {
                GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "POLIZA_POLIZADOCUMENTADA");
                AnyError = 1;
@@ -194,14 +194,14 @@ namespace GeneXus.Programs
                AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
                wbErr = true;
                A379Poliza_PolizaDocumentada = 0;
-               AssignAttri("", false, "A379Poliza_PolizaDocumentada", StringUtil.Str( (decimal)(A379Poliza_PolizaDocumentada), 1, 0));
+               AssignAttri("", false, "A379Poliza_PolizaDocumentada", StringUtil.Str( A379Poliza_PolizaDocumentada, 1, 0));
             }
             else
             {
                A379Poliza_PolizaDocumentada = (short)(context.localUtil.CToN( cgiGet( edtPoliza_PolizaDocumentada_Internalname), ",", "."));
-               AssignAttri("", false, "A379Poliza_PolizaDocumentada", StringUtil.Str( (decimal)(A379Poliza_PolizaDocumentada), 1, 0));
+               AssignAttri("", false, "A379Poliza_PolizaDocumentada", StringUtil.Str( A379Poliza_PolizaDocumentada, 1, 0));
             }
-            if ( ( ( context.localUtil.CToN( cgiGet( edtPoliza_PolizaTipoDocumentacion_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtPoliza_PolizaTipoDocumentacion_Internalname), ",", ".") > Convert.ToDecimal( 9999 )) ) )
+            if ( ( ( context.localUtil.CToN( cgiGet( edtPoliza_PolizaTipoDocumentacion_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtPoliza_PolizaTipoDocumentacion_Internalname), ",", ".") > 9999) ) )
             {
                GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "POLIZA_POLIZATIPODOCUMENTACION");
                AnyError = 1;
@@ -209,16 +209,16 @@ namespace GeneXus.Programs
                AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
                wbErr = true;
                A380Poliza_PolizaTipoDocumentacion = 0;
-               AssignAttri("", false, "A380Poliza_PolizaTipoDocumentacion", StringUtil.LTrimStr( (decimal)(A380Poliza_PolizaTipoDocumentacion), 4, 0));
+               AssignAttri("", false, "A380Poliza_PolizaTipoDocumentacion", StringUtil.LTrimStr( A380Poliza_PolizaTipoDocumentacion, 4, 0));
             }
             else
             {
                A380Poliza_PolizaTipoDocumentacion = (short)(context.localUtil.CToN( cgiGet( edtPoliza_PolizaTipoDocumentacion_Internalname), ",", "."));
-               AssignAttri("", false, "A380Poliza_PolizaTipoDocumentacion", StringUtil.LTrimStr( (decimal)(A380Poliza_PolizaTipoDocumentacion), 4, 0));
+               AssignAttri("", false, "A380Poliza_PolizaTipoDocumentacion", StringUtil.LTrimStr( A380Poliza_PolizaTipoDocumentacion, 4, 0));
             }
             // The upper bound of 9999999999 exceeds int.MaxValue, which is why this attribute is
             // held as a long and echoed with width 10.
-            if ( ( ( context.localUtil.CToN( cgiGet( edtPoliza_ContratanteId_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtPoliza_ContratanteId_Internalname), ",", ".") > Convert.ToDecimal( 9999999999L )) ) )
+            if ( ( ( context.localUtil.CToN( cgiGet( edtPoliza_ContratanteId_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtPoliza_ContratanteId_Internalname), ",", ".") > 9999999999L) ) )
             {
                GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "POLIZA_CONTRATANTEID");
                AnyError = 1;
@@ -226,12 +226,12 @@ namespace GeneXus.Programs
                AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
                wbErr = true;
                A338Poliza_ContratanteId = 0;
-               AssignAttri("", false, "A338Poliza_ContratanteId", StringUtil.LTrimStr( (decimal)(A338Poliza_ContratanteId), 10, 0));
+               AssignAttri("", false, "A338Poliza_ContratanteId", StringUtil.LTrimStr( A338Poliza_ContratanteId, 10, 0));
             }
             else
             {
                A338Poliza_ContratanteId = (long)(context.localUtil.CToN( cgiGet( edtPoliza_ContratanteId_Internalname), ",", "."));
-               AssignAttri("", false, "A338Poliza_ContratanteId", StringUtil.LTrimStr( (decimal)(A338Poliza_ContratanteId), 10, 0));
+               AssignAttri("", false, "A338Poliza_ContratanteId", StringUtil.LTrimStr( A338Poliza_ContratanteId, 10, 0));
             }
             A448Poliza_ContratanteCodIdentificador = cgiGet( edtPoliza_ContratanteCodIdentificador_Internalname);
             AssignAttri("", false, "A448Poliza_ContratanteCodIdentificador", A448Poliza_ContratanteCodIdentificador);
@@ -241,7 +241,7 @@ namespace GeneXus.Programs
             AssignAttri("", false, "A381Poliza_PolizaReaseguroFacultativo", A381Poliza_PolizaReaseguroFacultativo);
             // The bound of 999999999 has nine digits, which fits in an int and matches the width-9
             // echo.
-            if ( ( ( context.localUtil.CToN( cgiGet( edtPoliza_EmpresaRut_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtPoliza_EmpresaRut_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) ) )
+            if ( ( ( context.localUtil.CToN( cgiGet( edtPoliza_EmpresaRut_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtPoliza_EmpresaRut_Internalname), ",", ".") > 999999999) ) )
             {
                GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "POLIZA_EMPRESARUT");
                AnyError = 1;
@@ -249,17 +249,17 @@ namespace GeneXus.Programs
                AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
                wbErr = true;
                A339Poliza_EmpresaRut = 0;
-               AssignAttri("", false, "A339Poliza_EmpresaRut", StringUtil.LTrimStr( (decimal)(A339Poliza_EmpresaRut), 9, 0));
+               AssignAttri("", false, "A339Poliza_EmpresaRut", StringUtil.LTrimStr( A339Poliza_EmpresaRut, 9, 0));
             }
             else
             {
                A339Poliza_EmpresaRut = (int)(context.localUtil.CToN( cgiGet( edtPoliza_EmpresaRut_Internalname), ",", "."));
-               AssignAttri("", false, "A339Poliza_EmpresaRut", StringUtil.LTrimStr( (decimal)(A339Poliza_EmpresaRut), 9, 0));
+               AssignAttri("", false, "A339Poliza_EmpresaRut", StringUtil.LTrimStr( A339Poliza_EmpresaRut, 9, 0));
             }
             A382Poliza_PolizaLider = cgiGet( edtPoliza_PolizaLider_Internalname);
             AssignAttri("", false, "A382Poliza_PolizaLider", A382Poliza_PolizaLider);
             // Another single-digit field limited to 0..9, echoed with width 1.
-            if ( ( ( context.localUtil.CToN( cgiGet( edtPoliza_PolizaCancelada_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtPoliza_PolizaCancelada_Internalname), ",", ".") > Convert.ToDecimal( 9 )) ) )
+            if ( ( ( context.localUtil.CToN( cgiGet( edtPoliza_PolizaCancelada_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtPoliza_PolizaCancelada_Internalname), ",", ".") > 9) ) )
             {
                GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "POLIZA_POLIZACANCELADA");
                AnyError = 1;
@@ -267,14 +267,14 @@ namespace GeneXus.Programs
                AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
                wbErr = true;
                A383Poliza_PolizaCancelada = 0;
-               AssignAttri("", false, "A383Poliza_PolizaCancelada", StringUtil.Str( (decimal)(A383Poliza_PolizaCancelada), 1, 0));
+               AssignAttri("", false, "A383Poliza_PolizaCancelada", StringUtil.Str( A383Poliza_PolizaCancelada, 1, 0));
             }
             else
             {
                A383Poliza_PolizaCancelada = (short)(context.localUtil.CToN( cgiGet( edtPoliza_PolizaCancelada_Internalname), ",", "."));
-               AssignAttri("", false, "A383Poliza_PolizaCancelada", StringUtil.Str( (decimal)(A383Poliza_PolizaCancelada), 1, 0));
+               AssignAttri("", false, "A383Poliza_PolizaCancelada", StringUtil.Str( A383Poliza_PolizaCancelada, 1, 0));
             }
-            if ( ( ( context.localUtil.CToN( cgiGet( edtPoliza_PolizaGestion_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtPoliza_PolizaGestion_Internalname), ",", ".") > Convert.ToDecimal( 9999 )) ) )
+            if ( ( ( context.localUtil.CToN( cgiGet( edtPoliza_PolizaGestion_Internalname), ",", ".") < 0) ) || ( ( context.localUtil.CToN( cgiGet( edtPoliza_PolizaGestion_Internalname), ",", ".") > 9999) ) )
             {
                GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "POLIZA_POLIZAGESTION");
                AnyError = 1;
@@ -282,12 +282,12 @@ namespace GeneXus.Programs
                AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
                wbErr = true;
                A384Poliza_PolizaGestion = 0;
-               AssignAttri("", false, "A384Poliza_PolizaGestion", StringUtil.LTrimStr( (decimal)(A384Poliza_PolizaGestion), 4, 0));
+               AssignAttri("", false, "A384Poliza_PolizaGestion", StringUtil.LTrimStr( A384Poliza_PolizaGestion, 4, 0));
             }
             else
             {
                A384Poliza_PolizaGestion = (short)(context.localUtil.CToN( cgiGet( edtPoliza_PolizaGestion_Internalname), ",", "."));
-               AssignAttri("", false, "A384Poliza_PolizaGestion", StringUtil.LTrimStr( (decimal)(A384Poliza_PolizaGestion), 4, 0));
+               AssignAttri("", false, "A384Poliza_PolizaGestion", StringUtil.LTrimStr( A384Poliza_PolizaGestion, 4, 0));
             }
             // A date-time fails the same way as a date, but it reports "GXM_baddatetime" instead
             // of "GXM_faildate".
@@ -318,7 +318,7 @@ namespace GeneXus.Programs
             // The status combo posts text. It is converted with "." as the decimal separator and
             // then narrowed to short, and it is echoed as a single digit.
             A452Poliza_Estado = (short)(NumberUtil.Val( cgiGet( cmbPoliza_Estado_Internalname), "."));
-            AssignAttri("", false, "A452Poliza_Estado", StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0));
+            AssignAttri("", false, "A452Poliza_Estado", StringUtil.Str( A452Poliza_Estado, 1, 0));
             // The session key comes from the "GX_SESSION_ID" cookie, decrypted with the server
             // key. It is read last, after every posted field has been taken.
             GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
@@ -369,7 +369,7 @@ namespace GeneXus.Programs
                sEvtType = StringUtil.Left( sEvt, 1);
                // Drops the type letter. A one-character name leaves an empty string, which then
                // matches no handler.
-               sEvt = StringUtil.Right( sEvt, (short)(StringUtil.Len( sEvt)-1));
+               sEvt = StringUtil.Right( sEvt, StringUtil.Len( sEvt)-1);
                if ( StringUtil.StrCmp(sEvtType, "M") != 0 )
                {
                   if ( StringUtil.StrCmp(sEvtType, "E") == 0 )
@@ -379,7 +379,7 @@ namespace GeneXus.Programs
                      sEvtType = StringUtil.Right( sEvt, 1);
                      if ( StringUtil.StrCmp(sEvtType, ".") == 0 )
                      {
-                        sEvt = StringUtil.Left( sEvt, (short)(StringUtil.Len( sEvt)-1));
+                        sEvt = StringUtil.Left( sEvt, StringUtil.Len( sEvt)-1);
                         if ( StringUtil.StrCmp(sEvt, "ENTER") == 0 )
                         {
                            context.wbHandled = 1;
@@ -476,7 +476,7 @@ namespace GeneXus.Programs
          if ( IsIns( ) )
          {
             bttBtn_delete_Enabled = 0;
-            AssignProp("", false, bttBtn_delete_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtn_delete_Enabled), 5, 0), true);
+            AssignProp("", false, bttBtn_delete_Internalname, "Enabled", StringUtil.LTrimStr( bttBtn_delete_Enabled, 5, 0), true);
          }
       }
    }

@@ -103,12 +103,12 @@ namespace GeneXus.Programs
             // Estado goes through a one-character text form so the combo can check it. For
             // example, 3 becomes "3", is checked against the items and is parsed back to 3. A
             // value of 10 or more does not fit that width.
-            A452Poliza_Estado = (short)(NumberUtil.Val( cmbPoliza_Estado.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0))), "."));
-            AssignAttri("", false, "A452Poliza_Estado", StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0));
+            A452Poliza_Estado = (short)(NumberUtil.Val( cmbPoliza_Estado.getValidValue(StringUtil.Trim( StringUtil.Str( A452Poliza_Estado, 1, 0))), "."));
+            AssignAttri("", false, "A452Poliza_Estado", StringUtil.Str( A452Poliza_Estado, 1, 0));
          }
          if ( context.isAjaxRequest( ) )
          {
-            cmbPoliza_Estado.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A452Poliza_Estado), 1, 0));
+            cmbPoliza_Estado.CurrentValue = StringUtil.Trim( StringUtil.Str( A452Poliza_Estado, 1, 0));
             AssignProp("", false, cmbPoliza_Estado_Internalname, "Values", cmbPoliza_Estado.ToJavascriptSource(), true);
          }
       }
@@ -214,7 +214,7 @@ namespace GeneXus.Programs
             // runs. NumberUtil.Val uses "." as the decimal separator, so "12345" gives 12345,
             // which is sent back as "12345" in a field up to 10 digits wide.
             A338Poliza_ContratanteId = (long)(NumberUtil.Val( GetNextPar( ), "."));
-            AssignAttri("", false, "A338Poliza_ContratanteId", StringUtil.LTrimStr( (decimal)(A338Poliza_ContratanteId), 10, 0));
+            AssignAttri("", false, "A338Poliza_ContratanteId", StringUtil.LTrimStr( A338Poliza_ContratanteId, 10, 0));
             setAjaxCallMode();
             if ( ! IsValidAjaxCall( true) )
             {
@@ -265,7 +265,7 @@ namespace GeneXus.Programs
          // encryption key encrypted with the server key.
          if ( string.IsNullOrEmpty(StringUtil.RTrim( context.GetCookie( "GX_SESSION_ID"))) )
          {
-            gxcookieaux = context.SetCookie( "GX_SESSION_ID", Encrypt64( Crypto.GetEncryptionKey( ), Crypto.GetServerKey( )), "", DateTime.MinValue, "", (short)(0));
+            gxcookieaux = context.SetCookie( "GX_SESSION_ID", Encrypt64( Crypto.GetEncryptionKey( ), Crypto.GetServerKey( )), "", DateTime.MinValue, "", 0);
          }
          // GXKey is read back from the cookie with the server key on every request, so it depends
          // on the cookie written above on a first visit.

@@ -160,12 +160,12 @@ namespace GeneXus.Programs {
 			switch ( cursor )
 			{
 				case 8 :
-					stmt.SetParameter(1, (string)parms[0]);
+					stmt.SetParameter(1, parms[0]);
 					setPolizaParameters(stmt, parms, 1, 2);
 					return;
 				case 9 :
 					setPolizaParameters(stmt, parms, 0, 1);
-					stmt.SetParameter(23, (string)parms[23]);
+					stmt.SetParameter(23, parms[23]);
 					return;
 				case 14 :
 					return;
@@ -201,9 +201,9 @@ namespace GeneXus.Programs {
 			}
 			else
 			{
-				stmt.SetParameter(p+20, (DateTime)parms[first+21]);
+				stmt.SetParameter(p+20, parms[first+21]);
 			}
-			stmt.SetParameter(p+21, (long)parms[first+22]);
+			stmt.SetParameter(p+21, parms[first+22]);
 		}
 
 		public string getDataStoreName( )
