@@ -226,22 +226,22 @@ namespace GeneXus.Programs
       {
          // Modes are compared as exact strings. Any value other than INS, DLT, UPD or DSP makes
          // all four checks false.
-         return ((StringUtil.StrCmp(Gx_mode, "INS")==0) ? true : false) ;
+         return (StringUtil.StrCmp(Gx_mode, "INS")==0) ;
       }
 
       protected bool IsDlt( )
       {
-         return ((StringUtil.StrCmp(Gx_mode, "DLT")==0) ? true : false) ;
+         return (StringUtil.StrCmp(Gx_mode, "DLT")==0) ;
       }
 
       protected bool IsUpd( )
       {
-         return ((StringUtil.StrCmp(Gx_mode, "UPD")==0) ? true : false) ;
+         return (StringUtil.StrCmp(Gx_mode, "UPD")==0) ;
       }
 
       protected bool IsDsp( )
       {
-         return ((StringUtil.StrCmp(Gx_mode, "DSP")==0) ? true : false) ;
+         return (StringUtil.StrCmp(Gx_mode, "DSP")==0) ;
       }
 
       /// <summary>

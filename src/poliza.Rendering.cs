@@ -346,7 +346,7 @@ namespace GeneXus.Programs
          A385Poliza_PolizaFechaHoraCarga = DateTime.MinValue;
          n385Poliza_PolizaFechaHoraCarga = false;
          AssignAttri("", false, "A385Poliza_PolizaFechaHoraCarga", context.localUtil.TToC( A385Poliza_PolizaFechaHoraCarga, 10, 8, 0, 3, "/", ":", " "));
-         n385Poliza_PolizaFechaHoraCarga = ((DateTime.MinValue==A385Poliza_PolizaFechaHoraCarga) ? true : false);
+         n385Poliza_PolizaFechaHoraCarga = (DateTime.MinValue==A385Poliza_PolizaFechaHoraCarga);
          // The contracting party's name parts are marked not-null even though they are set to
          // empty strings.
          A263Entidad_EntidadNombre = "";

@@ -77,9 +77,9 @@ namespace GeneXus.Programs
             Z383Poliza_PolizaCancelada = (short)(context.localUtil.CToN( cgiGet( "Z383Poliza_PolizaCancelada"), ",", "."));
             Z384Poliza_PolizaGestion = (short)(context.localUtil.CToN( cgiGet( "Z384Poliza_PolizaGestion"), ",", "."));
             Z385Poliza_PolizaFechaHoraCarga = context.localUtil.CToT( cgiGet( "Z385Poliza_PolizaFechaHoraCarga"), 0);
-            // This null flag is taken from A385 before A385 is read from the post. Line 285
-            // recomputes it from the posted value, so that later line decides the final flag.
-            n385Poliza_PolizaFechaHoraCarga = ((DateTime.MinValue==A385Poliza_PolizaFechaHoraCarga) ? true : false);
+            // This null flag is taken from A385 before A385 is read from the post. The same line
+            // after the posted date-time is read recomputes it and so decides the final flag.
+            n385Poliza_PolizaFechaHoraCarga = (DateTime.MinValue==A385Poliza_PolizaFechaHoraCarga);
             Z338Poliza_ContratanteId = (long)(context.localUtil.CToN( cgiGet( "Z338Poliza_ContratanteId"), ",", "."));
             IsConfirmed = (short)(context.localUtil.CToN( cgiGet( "IsConfirmed"), ",", "."));
             IsModified = (short)(context.localUtil.CToN( cgiGet( "IsModified"), ",", "."));
@@ -299,8 +299,8 @@ namespace GeneXus.Programs
                AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
                wbErr = true;
                A385Poliza_PolizaFechaHoraCarga = DateTime.MinValue;
-               // Set to false here, but line 285 turns it back to true because A385 was just set
-               // to MinValue.
+               // Set to false here, but the recomputation below turns it back to true because A385
+               // was just set to MinValue.
                n385Poliza_PolizaFechaHoraCarga = false;
                AssignAttri("", false, "A385Poliza_PolizaFechaHoraCarga", context.localUtil.TToC( A385Poliza_PolizaFechaHoraCarga, 10, 8, 0, 3, "/", ":", " "));
             }
@@ -313,7 +313,7 @@ namespace GeneXus.Programs
             // Recomputed after parsing. A missing or invalid date-time leaves A385 at
             // DateTime.MinValue, which marks the attribute null and overrides the false set in
             // either branch above.
-            n385Poliza_PolizaFechaHoraCarga = ((DateTime.MinValue==A385Poliza_PolizaFechaHoraCarga) ? true : false);
+            n385Poliza_PolizaFechaHoraCarga = (DateTime.MinValue==A385Poliza_PolizaFechaHoraCarga);
             cmbPoliza_Estado.CurrentValue = cgiGet( cmbPoliza_Estado_Internalname);
             // The status combo posts text. It is converted with "." as the decimal separator and
             // then narrowed to short, and it is echoed as a single digit.
