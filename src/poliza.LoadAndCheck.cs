@@ -432,6 +432,5 @@ namespace GeneXus.Programs
 			}
 			pr_sc3.close(5);
 		}
-#pragma warning restore 162
 	}
 }
