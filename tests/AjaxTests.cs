@@ -5,7 +5,7 @@ using Xunit;
 
 namespace PolizaTests
 {
-   /// <summary>Jobs J8-J12: the page's ajax calls, made with the session cookie of a first GET.</summary>
+   /// <summary>The page's ajax calls, made with the session cookie of a first GET.</summary>
    public class AjaxTests
    {
       readonly Site site = new Site();

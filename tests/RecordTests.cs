@@ -3,7 +3,7 @@ using Xunit;
 
 namespace PolizaTests
 {
-   /// <summary>Jobs J2-J7: view, create, load, change, delete and browse, as a browser posts them.</summary>
+   /// <summary>View, create, load, change, delete and browse, as a browser posts them.</summary>
    public class RecordTests
    {
       readonly Site site = new Site();
